@@ -196,6 +196,16 @@ public class GamePropertyMng : MonoBehaviour
 	protected TweenAlpha twaFadeInOut;
 	protected GameObject goTmp;
 	
+	//初期化
+	void Start()
+	{
+		gcPP = GetComponent<PPMng>();
+		gcPP.getPPNowLv();
+		getNextLvExp();
+		setFoodSpec();
+		setCharaPosData();
+	}
+	
 	public void getNextLvExp()
 	{
 		// Keyed on the level being reached, not the current one: at iNowlv 1 this looks up case 2

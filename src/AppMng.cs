@@ -1,0 +1,8 @@
+using UnityEngine;
+
+//
+//	アプリ管理クラス
+//
+public class AppMng : MonoBehaviour
+{
+}

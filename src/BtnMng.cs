@@ -1,0 +1,8 @@
+using UnityEngine;
+
+//
+//	ボタン管理クラス
+//
+public class BtnMng : MonoBehaviour
+{
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+//
+//	キャラ制御クラス
+//
+public class CharaCtrl : MonoBehaviour
+{
+}

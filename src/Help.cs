@@ -1,0 +1,8 @@
+using UnityEngine;
+
+//
+//	ヘルプクラス
+//
+public class Help : MonoBehaviour
+{
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+//
+//	アイテムショップクラス
+//
+public class ItemShop : MonoBehaviour
+{
+}
