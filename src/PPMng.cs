@@ -255,11 +255,11 @@ public class PPMng : MonoBehaviour
 		PlayerPrefs.SetInt("LineLv",0);
 		PlayerPrefs.Save();
 		
-		// Refreshes only these three cached fields. strEndingState keeps its old value until
-		// getPPEndingState runs again.
+		// Refreshes the cached fields that were cleared, so they match what was just written.
 		iNowlv = 1;
 		iOpeningState = 0;
 		iNowExp = 0;
+		strEndingState = string.Empty;
 	}
 	
 	//レビュー状態取得
