@@ -269,7 +269,7 @@ public class PPMng : MonoBehaviour
 	}
 	
 	//レビューしたため保存
-	public void setPPeview()
+	public void setPPReview()
 	{
 		PlayerPrefs.SetInt("Review",1);
 		iReview = 1;

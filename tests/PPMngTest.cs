@@ -72,7 +72,7 @@ public class PPMngTest
 		PPMng gcPP = newPP();
 		gcPP.setPPAudioSetting(0);
 		gcPP.setPPOpeningState();
-		gcPP.setPPeview();
+		gcPP.setPPReview();
 		gcPP.setPPEndingState("TRUE");
 		gcPP.setTwitterLv(4);
 		gcPP.setLineLv(6);
@@ -106,7 +106,7 @@ public class PPMngTest
 		gcPP.setPPHaveMoney(50);
 		gcPP.setPPHaveItem(4);
 		gcPP.setPPAudioSetting(0);
-		gcPP.setPPeview();
+		gcPP.setPPReview();
 		gcPP.setPPResetGameData();
 		return gcPP;
 	}
