@@ -160,13 +160,13 @@ public class PPMng : MonoBehaviour
 	}
 	
 	//エサのスポーン時間
-	public string getPPELastFoorAppearTime()
+	public string getPPLastFoodAppearTime()
 	{
 		// Returns null when the key is missing, so callers can tell "never saved" apart from a
 		// stored value.
 		return PlayerPrefs.GetString("LastFoorAppearTime", null);
 	}
-	public void setPPLastFoorAppearTime(string strTick)
+	public void setPPLastFoodAppearTime(string strTick)
 	{
 		PlayerPrefs.SetString("LastFoorAppearTime", strTick);
 		PlayerPrefs.Save();

@@ -51,7 +51,7 @@ public class PPMngTest
 	public void foodRecordsAreKeptForTheNextStart()
 	{
 		PPMng gcPP = newPP();
-		gcPP.setPPLastFoorAppearTime("638000000000000000");
+		gcPP.setPPLastFoodAppearTime("638000000000000000");
 		gcPP.setPPAddFoodAppearNum(1);
 		gcPP.setPPAddFoodAppearNum(1);
 		gcPP.setPPDelFoodAppearNum(1);
@@ -60,7 +60,7 @@ public class PPMngTest
 		gcPP.setPPAddFoodAppearNum(3);
 		
 		PPMng gcNextPP = newPP();
-		Assert.Equal("638000000000000000", gcNextPP.getPPELastFoorAppearTime());
+		Assert.Equal("638000000000000000", gcNextPP.getPPLastFoodAppearTime());
 		Assert.Equal(1, gcNextPP.getPPFoodAppearNum(1));
 		Assert.Equal(0, gcNextPP.getPPFoodAppearNum(2));
 		Assert.Equal(1, gcNextPP.getPPFoodAppearNum(3));
@@ -169,7 +169,7 @@ public class PPMngTest
 		gcPP.getPPAudioSetting();
 		gcPP.getPPEndingState();
 		Assert.Equal((1, 1, ""), (gcPP.iNowlv, gcPP.iAudioSetting, gcPP.strEndingState));
-		Assert.Null(gcPP.getPPELastFoorAppearTime());
+		Assert.Null(gcPP.getPPLastFoodAppearTime());
 	}
 	
 	[Fact]
