@@ -298,9 +298,8 @@ public class GamePropertyMng : MonoBehaviour
 	/// </summary>
 	public void setCharaPosData()
 	{
-		// Loops exactly 12 times to match the length of arrS_CPDT; raising the level cap means
-		// growing both the array and this switch together.
-		for(int i=0;i<12;i++)
+		// Raising the level cap means growing both arrS_CPDT and this switch together.
+		for(int i=0;i<arrS_CPDT.Length;i++)
 		{
 			switch(i+1)
 			{
